@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 namespace BRAVIDOR
@@ -13,22 +14,36 @@ namespace BRAVIDOR
         bool isactive;
         public TrueLCS(string publickey, string projectname)
         {
-            this.serverproxy = serverproxy;
+            this.serverproxy = Environment.GetEnvironmentVariable("KDPM_SERVICE_URL") ?? "http://127.0.0.1:8733/KDPMService.asmx";
             this.projectname = projectname;
             this.publickey = publickey;
+            basestr = GetMachine() + projectname;
             isactive = IsActive();
         }
 
+        //注册表中的签名须是公钥对 basestr（机器码+项目名）的有效签名
         public bool IsActive()
-        {            
-            return true;
+        {
+            try
+            {
+                string signature = ReadRegister();
+                return !string.IsNullOrEmpty(signature) && RSAUtility.Verify(basestr, Convert.FromBase64String(signature), publickey);
+            }
+            catch (Exception) { return false; }
         }
 
 
         public bool RemoteActive(string license,  string name = "null", string company ="null", string dep ="null",string tel = "null")
-        {               
-            return true;
-          
+        {
+            try
+            {
+                string signature = new GARDEVEX.KDPMS.GARDEVEXService { Url = serverproxy }.License(string.Join("|", license, name, company, dep, tel, GetMachine(), projectname));
+                if (string.IsNullOrEmpty(signature) || !RSAUtility.Verify(basestr, Convert.FromBase64String(signature), publickey))
+                    return false;
+                WriteRegister(signature);
+                return true;
+            }
+            catch (Exception) { return false; }
         }
 
         public bool LocalActive( string sernum)
@@ -38,20 +53,20 @@ namespace BRAVIDOR
         }
 
 
-        //打开电脑写时间
+        //写入激活签名
         void WriteRegister(string signstr)
         {
-          
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" + projectname))
+                key.SetValue("License", signstr);
         }
         string ReadRegister()
         {
-         
-            return null;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\" + projectname))
+                return key?.GetValue("License") as string;
         }
         public string GetMachine()
         {
-            
-            return null;
+            return WMI.GetCpuID() + WMI.GetMainHardDiskId() + WMI.GetMainBoardId() + WMI.GetNetworkAdapterId();
         }
     }
 }

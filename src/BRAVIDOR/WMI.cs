@@ -1,3 +1,4 @@
+using System;
 using System.Management;
 
 namespace BRAVIDOR
@@ -14,8 +15,8 @@ namespace BRAVIDOR
         /// </summary>
         /// <returns>成功则返回CPUID，失败则返回string.Empty</returns>
         public static string GetCpuID()
-        {            
-            return null ;
+        {
+            return Query("SELECT ProcessorId FROM Win32_Processor", "ProcessorId");
         }
 
         #endregion
@@ -28,8 +29,7 @@ namespace BRAVIDOR
         /// <returns>成功则返回主硬盘序列号，失败则返回string.Empty</returns>
         public static string GetMainHardDiskId()
         {
-           
-            return null;
+            return Query("SELECT SerialNumber FROM Win32_DiskDrive WHERE Index = 0", "SerialNumber");
         }
 
         #endregion
@@ -42,8 +42,7 @@ namespace BRAVIDOR
         /// <returns>成功则返回主板ID，失败则返回string.Empty</returns>
         public static string GetMainBoardId()
         {
-          
-            return null;
+            return Query("SELECT SerialNumber FROM Win32_BaseBoard", "SerialNumber");
         }
 
         #endregion
@@ -55,10 +54,28 @@ namespace BRAVIDOR
         /// </summary>
         /// <returns>成功则返回网卡的MAC地址，失败则返回string.Empty</returns>
         public static string GetNetworkAdapterId()
-        {            
-            return null;
+        {
+            return Query("SELECT MACAddress FROM Win32_NetworkAdapterConfiguration WHERE IPEnabled = TRUE", "MACAddress");
         }
 
         #endregion
+
+        // First non-empty value of the property; string.Empty on any failure (no WMI under Mono).
+        static string Query(string wql, string property)
+        {
+            try
+            {
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(wql))
+                using (ManagementObjectCollection items = searcher.Get())
+                    foreach (ManagementBaseObject item in items)
+                        using (item)
+                        {
+                            string value = item[property]?.ToString().Trim();
+                            if (!string.IsNullOrEmpty(value)) return value;
+                        }
+            }
+            catch (Exception) { }
+            return string.Empty;
+        }
     }
 }

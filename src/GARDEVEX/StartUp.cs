@@ -52,7 +52,7 @@ namespace GARDEVEX
                 ps.DockEnabled = (DockSides)((int)DockSides.Left | (int)DockSides.Right);
 
                 ps.MinimumSize = new System.Drawing.Size(300, 300);
-                ps.Add("我的算量图库", new WinCtrl());
+                ps.Add("我的算量图库", new View());
                 
                 set = ps;
             }

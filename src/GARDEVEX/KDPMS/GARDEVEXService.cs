@@ -74,7 +74,7 @@ namespace GARDEVEX.KDPMS {
         /// <remarks/>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public GARDEVEXService() {
-            this.Url = GARDEVEX.Setting.ServiceUrl;
+            this.Url = System.Environment.GetEnvironmentVariable("KDPM_SERVICE_URL") ?? "http://127.0.0.1:8733/KDPMService.asmx";
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
