@@ -670,6 +670,11 @@ namespace GARDEVEX
             this.treeViewServer.DoDragDrop(this.treeViewServer.SelectedNode.Tag, DragDropEffects.Copy | DragDropEffects.Move);
         }
 
+        private void treeViewClient_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+            this.treeViewClient.DoDragDrop(this.treeViewClient.SelectedNode.Tag, DragDropEffects.Copy | DragDropEffects.Move);
+        }
+
         private void 删除图块ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (Setting.Permiss != 1)
@@ -1137,6 +1142,7 @@ namespace GARDEVEX
             this.treeViewClient.HideSelection = false;
             this.treeViewClient.Name = "treeViewClient";
             this.treeViewClient.TabIndex = 1;
+            this.treeViewClient.ItemDrag += new ItemDragEventHandler(this.treeViewClient_ItemDrag);
             this.treeViewClient.DragDrop += new DragEventHandler(this.treeViewClient_DragDrop);
             this.treeViewClient.DragEnter += new DragEventHandler(this.treeViewClient_DragEnter);
             // 

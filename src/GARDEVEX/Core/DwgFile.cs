@@ -1,6 +1,6 @@
 /*
  * Declares DwgFile, registered with AutoCAD as a command class, holding file information, two
- * search strings and a command string, plus an image request that yields no picture.
+ * search strings and a command string, plus its preview image at a requested size.
  */
 #region Using directives
 using Microsoft.VisualBasic.CompilerServices;
@@ -46,15 +46,16 @@ namespace GARDEVEX.Core
 
         public void Init(System.IO.FileInfo info)
         {
+            fileinfo = info;
         }
 
         /// <summary>
-        /// Returns null for any width and height, so callers must check the result before drawing
-        /// it.
+        /// Returns null when the file has no preview, so callers must check the result before
+        /// drawing it.
         /// </summary>
         public System.Drawing.Image GetImage(int width, int height)
         {
-            System.Drawing.Image img = null;
+            System.Drawing.Image img = DwgToImage.ShowDWG(width, height, fileinfo.FullName);
             return img;
         }
     }
