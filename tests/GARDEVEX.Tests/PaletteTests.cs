@@ -7,6 +7,7 @@ using Xunit;
 
 namespace GARDEVEX.Tests
 {
+    [Collection("KDPM service")]
     public class PaletteTests
     {
         [Fact]
