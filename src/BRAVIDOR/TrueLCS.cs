@@ -14,7 +14,7 @@ namespace BRAVIDOR
         bool isactive;
         public TrueLCS(string publickey, string projectname)
         {
-            this.serverproxy = Environment.GetEnvironmentVariable("KDPM_SERVICE_URL") ?? "http://127.0.0.1:8733/KDPMService.asmx";
+            this.serverproxy = new GARDEVEX.KDPMS.GARDEVEXService().Url;
             this.projectname = projectname;
             this.publickey = publickey;
             basestr = GetMachine() + projectname;
