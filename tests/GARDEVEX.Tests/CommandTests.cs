@@ -54,7 +54,7 @@ namespace GARDEVEX.Tests
             return db;
         }
 
-        static List<Entity> Model(Database db)
+        internal static List<Entity> Model(Database db)
         {
             List<Entity> list = new List<Entity>();
             // Committed, as the stand-in's abort reloads the drawing and the listed entities would
