@@ -26,7 +26,9 @@ namespace KDPMServer
             dir = dataDir;
             Directory.CreateDirectory(dir);
             index = Path.Combine(dir, "index.xml");
-            db = File.Exists(index) ? XElement.Load(index) : new XElement("db", new XAttribute("types", 0), new XAttribute("dwgs", 0));
+            // A new store starts with one category, as the palette's menus hang on its tree's nodes.
+            db = File.Exists(index) ? XElement.Load(index) : new XElement("db", new XAttribute("types", 1), new XAttribute("dwgs", 0),
+                new XElement("type", new XAttribute("id", 1), new XAttribute("name", "通用图块")));
         }
 
         public void Start()

@@ -93,10 +93,9 @@ namespace GARDEVEX.Tests
             return path;
         }
 
-        /// <summary>A server category holding door.dwg, shown in a loaded palette.</summary>
+        /// <summary>The server's first category holding door.dwg, shown in a loaded palette.</summary>
         KDPM网络服务.用户分类 Library()
         {
-            Assert.True(Setting.Service.AddXKTreeNode(null, "门窗", 0, "blocktype"));
             KDPM网络服务.用户分类 type = Setting.Service.SearchUserType(null, 0, "blocktype")[0];
             Assert.True(Setting.Service.InsertFileBlock2Database(null, type, Dwg("door")));
             Load();
@@ -128,7 +127,7 @@ namespace GARDEVEX.Tests
             Run("超级权限登录ToolStripMenuItem_Click", Type("key"));
             Assert.Equal(1, Setting.Permiss);
             Run("添加分类ToolStripMenuItem_Click", Type("门窗"));
-            Assert.Equal("门窗", serverTree.Nodes[0].Text);
+            Assert.Equal("门窗", serverTree.Nodes[1].Text);
         }
 
         [Fact]
@@ -137,13 +136,13 @@ namespace GARDEVEX.Tests
             Load();
             Run("添加分类ToolStripMenuItem_Click", Type("门窗"));
             Run("ToolStripMenuItemAddType_Click", Type("楼梯"), Ok);
-            Assert.Equal(new[] { "门窗", "楼梯" }, serverTree.Nodes.Cast<TreeNode>().Select(n => n.Text));
-            serverTree.SelectedNode = serverTree.Nodes[0];
+            Assert.Equal(new[] { "通用图块", "门窗", "楼梯" }, serverTree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            serverTree.SelectedNode = serverTree.Nodes[1];
             Run("修改分类名称ToolStripMenuItem_Click", Type("门"));
-            Assert.Equal("门", Setting.Service.SearchUserType(null, 0, "blocktype")[0].name);
-            serverTree.SelectedNode = serverTree.Nodes[0];
+            Assert.Equal("门", Setting.Service.SearchUserType(null, 0, "blocktype")[1].name);
+            serverTree.SelectedNode = serverTree.Nodes[1];
             Run("删除分类ToolStripMenuItem_Click", Ok);
-            Assert.Equal("楼梯", Assert.Single(Setting.Service.SearchUserType(null, 0, "blocktype")).name);
+            Assert.Equal(new[] { "通用图块", "楼梯" }, Setting.Service.SearchUserType(null, 0, "blocktype").Select(t => t.name));
         }
 
         [Fact]
