@@ -35,7 +35,7 @@ namespace GARDEVEX
     /// <summary>Lists the server's blocks awaiting approval; 审批 approves the checked ones.</summary>
     public class NoPassBlockForm : Form
     {
-        CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill };
+        CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, FormattingEnabled = true };
 
         public NoPassBlockForm()
         {

@@ -70,6 +70,8 @@ namespace Autodesk.AutoCAD.Host
                 host.BeginInvoke((Action)(() => { if (lines.Count == 0) host.Close(); }));
             }) { IsBackground = true }.Start();
             Console.WriteLine("Commands: " + string.Join(", ", commands.Keys));
+            // As the host does, an exception from a window's event is reported and the session goes on.
+            Application.ThreadException += (s, e) => Console.WriteLine("; error: " + e.Exception.Message);
             Application.Run(host);
             return 0;
         }

@@ -231,6 +231,7 @@ namespace GARDEVEX.Tests
             Run("未审批列表ToolStripMenuItem_Click", f =>
             {
                 CheckedListBox list = All(f).OfType<CheckedListBox>().Single();
+                Assert.Equal("/" + type.name + "/window", list.GetItemText(list.Items[0]));
                 list.SetItemChecked(0, true);
                 All(f).OfType<Button>().Single(b => b.Text == "审批").PerformClick();
                 Assert.Equal(0, list.Items.Count);
