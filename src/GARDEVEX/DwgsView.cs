@@ -29,9 +29,9 @@ namespace GARDEVEX
 		private void DwgImages_HandleCreated(object sender, EventArgs e)//显示缩略图的函数。
 		{
 
-			// The spacing is packed into lParam with the width in the high word and the height in
-			// the low word, e.g. 120 and 140 give 120 << 16 | 140 = 7864460.
-			SendMessage(this.Handle, LVM_SETICONSPACING, 0, perallwidth << 16 | perallheight);
+			// The spacing is packed into lParam with the width in the low word and the height in
+			// the high word, e.g. 120 and 140 give 140 << 16 | 120 = 9175160.
+			SendMessage(this.Handle, LVM_SETICONSPACING, 0, perallheight << 16 | perallwidth);
 
 			// DoubleBuffered is protected on Control, so it is set through reflection.
 			this.GetType().InvokeMember("DoubleBuffered", BindingFlags.SetProperty | BindingFlags.Instance | BindingFlags.NonPublic, null, this, new object[] { true });

@@ -93,7 +93,7 @@ namespace GARDEVEX
                     // There are eleven internal job codes, and a code's position plus one is the
                     // number the checks below search for, e.g. "mFind" at index 1 gets the number
                     // 2 when every code is listed.
-                    String[] m_mname = new String[] { "mEJS", "mFind", "mXISO", "DecreaseBuild", "Stair", "AddCJTJ", "UpdatePivotTableCell", "MSG", "audit", "C010", "自定义" };
+                    String[] m_mname = new String[] { "mEJS", "mFind", "mXISO", "Stair", "自定义", "AddCJTJ", "UpdatePivotTableCell", "DecreaseBuild", "MSG", "audit", "C010" };
 
                     // mm holds one flag per code, where 1 means the code is still offered; nn
                     // collects the indices of codes named in the first reply.
@@ -183,17 +183,15 @@ namespace GARDEVEX
                     }
                     else
                     {
-                        // For a typed reply, all eleven codes are appended with their positions
-                        // whatever their flags, e.g. "查找全图图签" becomes
-                        // "查找全图图签1,mEJS,2,mFind,...,11,自定义", so every numeric check below finds
-                        // its number.
+                        // For a typed reply, only the codes it names that are still flagged are
+                        // appended with their positions, e.g. "查找全图图签;audit" becomes
+                        // "查找全图图签;audit,10,audit"; labels are found by the checks below as typed.
                         for (int i = 0; i < mm.Count; i++)
                         {
 
                             k = k + 1;
-                            if (i > 0)
-                                mikey = mikey + ",";
-                            mikey = mikey + k.ToString() + "," + m_mname[i].ToString();
+                            if ((int)mm[i] == 1 && mikey.IndexOf(m_mname[i]) > -1)
+                                mikey = mikey + "," + k.ToString() + "," + m_mname[i].ToString();
 
 
                         }
@@ -227,7 +225,7 @@ namespace GARDEVEX
                         Myfunc.UpdatePivotTableCell(trans);
 
                     k = 8;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("扣减增加洞口建筑") > -1)
+                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("扣减增加洞口") > -1)
                         Myfunc.DecreaseBuild(trans);
                     k = 9;
                     if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("校核钢筋总信息") > -1)

@@ -285,15 +285,22 @@ namespace GARDEVEX
 
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
         {
-            // Both checks read treeViewServer's selection, whichever tree opened the menu. Parent
-            // != null and Level != 0 are the same test, so rename and delete are enabled together,
-            // and only for nodes below a root.
-            if (treeViewServer.SelectedNode.Parent != null)
+            // Both checks read the selection of the focused tree, the one right-clicked to open the
+            // menu, and with nothing selected there the menu stays shut. Parent != null and
+            // Level != 0 are the same test, so rename and delete are enabled together, and only for
+            // nodes below a root.
+            TreeNode selected = (ActiveControl as TreeView).SelectedNode;
+            if (selected == null)
+            {
+                e.Cancel = true;
+                return;
+            }
+            if (selected.Parent != null)
                 this.重命名图块ToolStripMenuItem.Enabled = true;
             else
                 this.重命名图块ToolStripMenuItem.Enabled = false;
 
-            if (treeViewServer.SelectedNode.Level == 0)
+            if (selected.Level == 0)
                 this.删除图块ToolStripMenuItem.Enabled = false;
             else
                 this.删除图块ToolStripMenuItem.Enabled = true;
@@ -301,19 +308,27 @@ namespace GARDEVEX
 
         private void contextMenuStrip2_Opening(object sender, CancelEventArgs e)
         {
-            // At root level only adding a category is offered; below root only renaming and
-            // deleting are.
-            if (treeViewServer.SelectedNode.Level == 0)
+            // With a category (a root) selected, adding a category is offered, and renaming and
+            // deleting it too when it is a server category; with a block selected, none of them
+            // is. With nothing selected in the focused tree, the one right-clicked to open the menu,
+            // it stays shut.
+            TreeView tv = ActiveControl as TreeView;
+            if (tv.SelectedNode == null)
+            {
+                e.Cancel = true;
+                return;
+            }
+            if (tv.SelectedNode.Level == 0)
             {
                 this.添加分类ToolStripMenuItem.Enabled = true;
-                this.修改分类名称ToolStripMenuItem.Enabled = false;
-                this.删除分类ToolStripMenuItem.Enabled = false;
+                this.修改分类名称ToolStripMenuItem.Enabled = tv == treeViewServer;
+                this.删除分类ToolStripMenuItem.Enabled = tv == treeViewServer;
             }
             else
             {
                 this.添加分类ToolStripMenuItem.Enabled = false;
-                this.修改分类名称ToolStripMenuItem.Enabled = true;
-                this.删除分类ToolStripMenuItem.Enabled = true;
+                this.修改分类名称ToolStripMenuItem.Enabled = false;
+                this.删除分类ToolStripMenuItem.Enabled = false;
             }
         }
 
@@ -487,15 +502,19 @@ namespace GARDEVEX
                     {
                         KDPM网络服务.FileBlock resultitem;
                         // Copy reads the block file from the local database by objectid and
-                        // uploads it. Move uploads the dragged record itself and then deletes the
-                        // local block by its entity id, guid and name.
+                        // uploads it. Move uploads the dragged record itself and then, once the
+                        // upload succeeded, deletes the local block by its entity id, guid and
+                        // name. A failed upload ends the drop.
                         if (e.Effect == DragDropEffects.Copy)
                             resultitem = Setting.Service.AddFileBlock(null, View.trial.CommonService.GetDBFileBlock(item.objectid), targetNode.Tag as KDPM网络服务.用户分类);
                         else
                         {
                             resultitem = Setting.Service.AddFileBlock(null, item, targetNode.Tag as KDPM网络服务.用户分类);
-                            View.trial.CommonService.DeleteBlock(item.entityid, item.entityguid, item.objname);
+                            if (resultitem != null)
+                                View.trial.CommonService.DeleteBlock(item.entityid, item.entityguid, item.objname);
                         }
+                        if (resultitem == null)
+                            return;
                         // The new node is built from the record the service returns, so it shows
                         // the name the server stored rather than the dragged name.
                         node = new TreeNode(resultitem.name, 3, 3);
@@ -507,11 +526,13 @@ namespace GARDEVEX
                     else
                     {
                         targetNode.ContextMenuStrip = this.contextMenuStrip1;
+                        // A block was hit, so the drop goes to its category.
+                        targetNode = targetNode.Parent;
                         foreach (TreeNode the in targetNode.Nodes)
                         {
                             // Names compare case-insensitively, so "Door" matches "door". Cancel
                             // aborts the whole drop, while OK first removes the existing entry
-                            // through 删除图块(true) and aborts if that returns false; only the first
+                            // through 删除图块(true, tv) and aborts if that returns false; only the first
                             // match is handled.
                             if (item.objname.ToLower() == the.Text.ToLower())
                             {
@@ -521,7 +542,7 @@ namespace GARDEVEX
 
                                 tv.SelectedNode = the;
 
-                                if (!删除图块(true))
+                                if (!删除图块(true, tv))
                                     return;
                                 break;
                             }
@@ -532,8 +553,11 @@ namespace GARDEVEX
                         else
                         {
                             resultitem = Setting.Service.AddFileBlock(null, item, targetNode.Tag as KDPM网络服务.用户分类);
-                            View.trial.CommonService.DeleteBlock(item.entityid, item.entityguid, item.objname);
+                            if (resultitem != null)
+                                View.trial.CommonService.DeleteBlock(item.entityid, item.entityguid, item.objname);
                         }
+                        if (resultitem == null)
+                            return;
                         node = new TreeNode(resultitem.name, 3, 3);
                         node.Tag = resultitem;
                         node.ContextMenuStrip = this.contextMenuStrip1;
@@ -607,6 +631,8 @@ namespace GARDEVEX
                     else
                     {
                         targetNode.ContextMenuStrip = this.contextMenuStrip1;
+                        // A block was hit, so the drop goes to its category.
+                        targetNode = targetNode.Parent;
                         foreach (TreeNode the in targetNode.Nodes)
                         {
                             if (item.name.ToLower() == the.Text.ToLower())
@@ -617,7 +643,7 @@ namespace GARDEVEX
 
                                 tv.SelectedNode = the;
 
-                                if (!删除图块(true))
+                                if (!删除图块(true, tv))
                                     return;
                                 break;
                             }
@@ -682,29 +708,30 @@ namespace GARDEVEX
                 MessageBox.Show("您没有权限或未登录,请登录!");
                 return;
             }
-            // Interactive path: after confirmation it calls 删除图块(false), so the success message is
-            // shown.
+            // Interactive path: after confirmation it calls 删除图块(false) on the focused tree, the one
+            // right-clicked to open the menu, so the success message is shown. The tree is read
+            // before the confirmation, which moves the focus.
+            TreeView tv = ActiveControl as TreeView;
             if (MessageBox.Show("您确定要删除图块吗?", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 return;
 
-            删除图块(false);
+            删除图块(false, tv);
         }
 
         /// <summary>
-        /// Works on treeViewClient's selection. It returns true only after the service reports
+        /// Works on the selection of the given tree. It returns true only after the service reports
         /// success and the node has been removed, while a category node returns false with no
         /// message. hidetip silences only the success message; a failure shows its message either
         /// way.
         /// </summary>
-        private bool 删除图块(bool hidetip)
+        private bool 删除图块(bool hidetip, TreeView tv)
         {
             bool retvalue;
 
-            TreeNode targetNode = treeViewClient.SelectedNode;
+            TreeNode targetNode = tv.SelectedNode;
             if (targetNode.Level == 0)
                 return false;
 
-            TreeView tv = treeViewClient;
             Cursor.Current = Cursors.WaitCursor;
             if (tv.Name == "treeViewServer")
             {
@@ -787,10 +814,10 @@ namespace GARDEVEX
         }
         /// <summary>
         /// Drives AutoCAD through SendKeys, which queues keystrokes for the active window; in its
-        /// syntax "+" is Shift, so "+{INSERT}" is Shift+Insert. A name ending in ".dwg" is sent
-        /// whole, followed by Enter. Other names keep only the text after the last "-" and drop
-        /// their extension, so "lib-door.blk" becomes "door", sent as "-INSERT " then "*door" and
-        /// four Enters. The name send repeats once for each comma-separated part of blockname.
+        /// syntax "+" is Shift, so "+{INSERT}" is Shift+Insert. For a name ending in ".dwg", each
+        /// comma-separated part is sent followed by Enter. Other names keep only the text after the
+        /// last "-" and drop their extension, so "lib-door.blk" becomes "door", sent as "-INSERT "
+        /// then "*door" and four Enters, repeated once for each comma-separated part of blockname.
         /// </summary>
         public static void InsertBlock(string blockname)
         {
@@ -800,7 +827,7 @@ namespace GARDEVEX
                 System.Windows.Forms.SendKeys.Send("+{INSERT}");
                 foreach (string s in arr)
                 {
-                    System.Windows.Forms.SendKeys.Send(blockname + "\r");
+                    System.Windows.Forms.SendKeys.Send(s + "\r");
                 }
             }
             else
@@ -819,8 +846,9 @@ namespace GARDEVEX
         }
         private void 插入图块ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Reads treeViewClient's selection; a category node (Level 0) does nothing.
-            TreeNode targetNode = treeViewClient.SelectedNode;
+            // Reads the selection of the focused tree, the one right-clicked to open the menu; a
+            // category node (Level 0) does nothing.
+            TreeNode targetNode = (ActiveControl as TreeView).SelectedNode;
             if (targetNode.Level == 0)
                 return;
 
@@ -874,6 +902,7 @@ namespace GARDEVEX
                 catch
                 {
                     Cursor.Current = Cursors.Default;
+                    MessageBox.Show("插入失败!");
                     return;
                 }
                 tr.Commit();
@@ -889,8 +918,8 @@ namespace GARDEVEX
                 return;
             }
 
-            // The new block is registered under this node's Tag as a BRAVIDOR.BlockType. Afterwards the
-            // same node's Tag and Text are replaced with the new block.
+            // The new block is registered under this node's Tag as a BRAVIDOR.BlockType. Afterwards a
+            // node for the new block is added under it.
             TreeNode targetNode = treeViewClient.SelectedNode;
 
             DocumentCollection docmgr = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
@@ -949,11 +978,11 @@ namespace GARDEVEX
                 curdb.Wblock(tmpdb, new ObjectIdCollection(objIds), pt, DuplicateRecordCloning.Replace);
 
                 // The definition is built in the current drawing as an empty record with origin
-                // (0,0,0), explodable and in millimetre units. It is added once the block table
-                // has been upgraded to write.
+                // pt, explodable and in millimetre units, so a reference at pt keeps the geometry
+                // in place. It is added once the block table has been upgraded to write.
                 BlockTableRecord br = new BlockTableRecord();
                 br.Name = blkname;
-                br.Origin = new Point3d(0, 0, 0);
+                br.Origin = pt;
                 br.Explodable = true;
                 br.Units = UnitsValue.Millimeters;
                 bt.UpgradeOpen();
@@ -987,6 +1016,7 @@ namespace GARDEVEX
                 // The file name is fixed, so every run writes to the same path in the temp folder.
                 string filepath = Path.Combine(Path.GetTempPath(), "tmpblock.dwg");
                 tmpdb.SaveAs(filepath, DwgVersion.Newest);
+                tmpdb.Dispose();
 
                 BRAVIDOR.BlockDwg item = View.trial.CommonService.AddBlock(filepath, targetNode.Tag as BRAVIDOR.BlockType, blkname, true);
                 // A null result means the local library already holds this block; the definition
@@ -997,8 +1027,10 @@ namespace GARDEVEX
                     Cursor.Current = Cursors.Default;
                     return;
                 }
-                targetNode.Tag = item;
-                targetNode.Text = blkname;
+                TreeNode node = new TreeNode(blkname, 3, 3);
+                node.Tag = item;
+                node.ContextMenuStrip = this.contextMenuStrip1;
+                targetNode.Nodes.Add(node);
 
                 System.Windows.Forms.SendKeys.Send("+{INSERT}");
                 Editor tmped2 = doc.Editor;

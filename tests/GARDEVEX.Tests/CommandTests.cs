@@ -102,20 +102,21 @@ namespace GARDEVEX.Tests
         }
 
         [Fact]
-        public void Qq_TypedReplyRunsTheJobsAndCommits_EmptyReplyRunsNone()
+        public void Qq_TypedReplyRunsTheNamedJobsAndCommits_EmptyReplyRunsNone()
         {
             Database db = Drawing();
             Qq("", "");
             Assert.Equal("", output.ToString().Replace("\n", ""));
             Assert.Equal(11, Model(db).Count);
 
-            // A typed reply gets every job number appended, so even the code cleared by the first
-            // reply runs.
-            Qq("mEJS", "查找全图图签");
+            // A typed reply runs the jobs it names by label, or by a code the first reply left.
+            Qq("mEJS", "查找全图图签;audit;添加构件钢筋;mEJS");
             Assert.Contains("图签共 1 个 A3图签:1", output.ToString());
-            Assert.Contains("钢筋数量 7 板钢筋:7", output.ToString());
+            Assert.Contains("板钢筋间距 X向@200 Y向@150", output.ToString());
             Assert.Contains("已添加构件钢筋 1 处", output.ToString());
-            Assert.Equal(14, Model(db).Count);
+            Assert.DoesNotContain("钢筋数量", output.ToString());
+            Assert.DoesNotContain("钢筋 7 根", output.ToString());
+            Assert.Equal(12, Model(db).Count);
         }
 
         [Fact]

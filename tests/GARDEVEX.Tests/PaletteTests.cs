@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,6 +27,7 @@ namespace GARDEVEX.Tests
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly List<string> shown = new List<string>();
         readonly Timer timer = new Timer { Interval = 50 };
+        Form window;
 
         public PaletteTests()
         {
@@ -53,6 +55,7 @@ namespace GARDEVEX.Tests
         public void Dispose()
         {
             timer.Dispose();
+            window?.Dispose();
             server.Stop();
         }
 
@@ -83,7 +86,12 @@ namespace GARDEVEX.Tests
             else f.DialogResult = DialogResult.OK;
         }
 
-        void Load() => typeof(View).GetMethod("View_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+        /// <summary>Shows the palette, which loads it, then loads it again as its Load event does.</summary>
+        void Load()
+        {
+            Show();
+            typeof(View).GetMethod("View_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+        }
 
         string Dwg(string name)
         {
@@ -102,11 +110,37 @@ namespace GARDEVEX.Tests
             return type;
         }
 
-        void Drop(TreeView tree, object block, int keyState)
+        /// <summary>Drops the block on the tree, over the node `on` when given.</summary>
+        void Drop(TreeView tree, object block, int keyState, TreeNode on = null)
         {
+            // Over the node, or over the tree's empty corner, which drops on the first category.
+            on?.EnsureVisible();
+            Cursor.Position = tree.PointToScreen(on == null ? new Point(tree.Width - 2, tree.Height - 2) : new Point(on.Bounds.X + 2, on.Bounds.Y + 2));
             DragEventArgs e = new DragEventArgs(new DataObject(block.GetType().FullName, block), keyState, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Copy);
             typeof(View).GetMethod(tree.Name + "_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { tree, e });
         }
+
+        /// <summary>Shows the palette in a window, for the pointer and the focus.</summary>
+        void Show()
+        {
+            if (window != null) return;
+            window = new Form { Size = new Size(300, 600), StartPosition = FormStartPosition.Manual };
+            window.Controls.Add(view);
+            window.Show();
+        }
+
+        /// <summary>Opens the node menu over the tree, focused as a right-click leaves it; false when it stays shut.</summary>
+        bool Menu(string menu, TreeView tree)
+        {
+            tree.Focus();
+            ContextMenuStrip strip = (ContextMenuStrip)Field(menu);
+            strip.Show(tree, Point.Empty);
+            bool open = strip.Visible;
+            strip.Close();
+            return open;
+        }
+
+        bool Enabled(string item) => ((ToolStripMenuItem)Field(item)).Enabled;
 
         [Fact]
         public void Browse_ShowsServerCategoriesWithTheirBlocksAndTheLocalLibrary()
@@ -115,6 +149,23 @@ namespace GARDEVEX.Tests
             Assert.Equal("http://127.0.0.1", Setting.URL);
             Assert.Equal("door", serverTree.Nodes[0].Nodes[0].Text);
             Assert.Equal("我的图块", clientTree.Nodes[0].Text);
+        }
+
+        [Fact]
+        public void NodeMenus_FollowTheSelectionOfTheTreeThatOpensThem()
+        {
+            Library();
+            Drop(clientTree, serverTree.Nodes[0].Nodes[0].Tag, 1);
+            serverTree.SelectedNode = null;
+            Assert.True(Menu("contextMenuStrip1", clientTree));
+            Assert.True(Enabled("删除图块ToolStripMenuItem"));
+
+            serverTree.SelectedNode = serverTree.Nodes[0];
+            Assert.True(Menu("contextMenuStrip2", serverTree));
+            Assert.True(Enabled("修改分类名称ToolStripMenuItem") && Enabled("删除分类ToolStripMenuItem"));
+            clientTree.SelectedNode = clientTree.Nodes[0];
+            Assert.True(Menu("contextMenuStrip2", clientTree));
+            Assert.False(Enabled("删除分类ToolStripMenuItem"));
         }
 
         [Fact]
@@ -161,6 +212,7 @@ namespace GARDEVEX.Tests
 
             Drop(clientTree, serverTree.Nodes[0].Nodes[0].Tag, 1);
             clientTree.SelectedNode = clientTree.Nodes[0].Nodes[0];
+            Menu("contextMenuStrip1", clientTree);
             Run("删除图块ToolStripMenuItem_Click", Ok, Ok);
             Assert.Empty(clientTree.Nodes[0].Nodes);
             Assert.Empty(Local.GetBlocksToArray(null, ((BRAVIDOR.BlockType)clientTree.Nodes[0].Tag).blocktypeid, 0));
@@ -186,6 +238,31 @@ namespace GARDEVEX.Tests
             Drop(clientTree, door, 10);
             Assert.Equal(2, Setting.Service.GetFileBlocksToArray(null, type.id, 0).Length);
             Assert.Equal(2, Local.GetBlocksToArray(null, copy.blocktypeid, 0).Length);
+
+            // A move whose upload fails, here into a category since deleted, keeps the local block.
+            Assert.True(Setting.Service.DelUserType(null, type.name, "blocktype"));
+            Drop(serverTree, Local.GetBlocksToArray(null, copy.blocktypeid, 0)[0], 10);
+            Assert.Equal(2, Local.GetBlocksToArray(null, copy.blocktypeid, 0).Length);
+        }
+
+        [Fact]
+        public void Drag_OntoABlockGoesToItsCategoryAndOverwritesTheSameName()
+        {
+            KDPM网络服务.用户分类 type = Library();
+            KDPM网络服务.FileBlock door = (KDPM网络服务.FileBlock)serverTree.Nodes[0].Nodes[0].Tag;
+            Drop(clientTree, door, 1);
+            answers.Enqueue(Ok);
+            Drop(clientTree, door, 1, clientTree.Nodes[0].Nodes[0]);
+            Assert.Empty(answers);
+            Assert.IsType<BRAVIDOR.BlockDwg>(clientTree.Nodes[0].Nodes.Cast<TreeNode>().Single().Tag);
+            BRAVIDOR.BlockDwg local = Local.GetBlocksToArray(null, ((BRAVIDOR.BlockType)clientTree.Nodes[0].Tag).blocktypeid, 0).Single();
+
+            answers.Enqueue(Ok);
+            Drop(serverTree, local, 1, serverTree.Nodes[0].Nodes[0]);
+            Assert.Empty(answers);
+            Assert.IsType<KDPM网络服务.FileBlock>(serverTree.Nodes[0].Nodes.Cast<TreeNode>().Single().Tag);
+            Assert.NotEqual(door.id, Setting.Service.GetFileBlocksToArray(null, type.id, 0).Single().id);
+            Assert.Single(clientTree.Nodes[0].Nodes);
         }
 
         [Fact]
@@ -195,10 +272,22 @@ namespace GARDEVEX.Tests
             Database db = AcadApp.DocumentManager.Open(Dwg("drawing")).Database;
             Drop(clientTree, serverTree.Nodes[0].Nodes[0].Tag, 1);
             clientTree.SelectedNode = clientTree.Nodes[0].Nodes[0];
+            Menu("contextMenuStrip1", clientTree);
             AcadApp.ReadLine = prompt => "10,20";
             Run("插入图块ToolStripMenuItem_Click");
             BlockReference placed = CommandTests.Model(db).OfType<BlockReference>().Single();
             Assert.Equal(new Point3d(10, 20, 0), placed.Position);
+
+            // A server block is inserted from the server tree's own selection.
+            Assert.True(Setting.Service.InsertFileBlock2Database(null, Setting.Service.SearchUserType(null, 0, "blocktype")[0], Dwg("gate")));
+            Load();
+            serverTree.SelectedNode = serverTree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "gate");
+            Menu("contextMenuStrip1", serverTree);
+            AcadApp.ReadLine = prompt => "30,40";
+            AcadApp.SearchFolders.Add(dir);
+            try { Run("插入图块ToolStripMenuItem_Click"); }
+            finally { AcadApp.SearchFolders.Remove(dir); }
+            Assert.Equal(new Point3d(30, 40, 0), CommandTests.Model(db).OfType<BlockReference>().Single(r => r.Name == "gate").Position);
         }
 
         [Fact]
@@ -210,6 +299,9 @@ namespace GARDEVEX.Tests
             {
                 BlockTableRecord ms = (BlockTableRecord)t.GetObject(SymbolUtilityServices.GetBlockModelSpaceId(db), OpenMode.ForWrite);
                 ms.AppendEntity(new Line(new Point3d(0, 0, 0), new Point3d(5, 0, 0)));
+                BlockTable bt = (BlockTable)t.GetObject(db.BlockTableId, OpenMode.ForWrite);
+                bt.Add(new BlockTableRecord { Name = "图签" });
+                ms.AppendEntity(new BlockReference(new Point3d(100, 50, 0), bt["图签"]));
                 t.Commit();
             }
             clientTree.SelectedNode = clientTree.Nodes[0];
@@ -217,7 +309,13 @@ namespace GARDEVEX.Tests
             AcadApp.ReadLine = prompt => "all";
             Run("从当前插入图元ToolStripMenuItem_Click", Type("线"));
             Assert.Equal("线", Local.GetBlocksToArray(null, mine.blocktypeid, 0).Single().objname);
-            Assert.Equal("线", Assert.IsType<BlockReference>(CommandTests.Model(db).Single()).Name);
+            Assert.Equal(mine, clientTree.Nodes[0].Tag);
+            Assert.Equal("线", clientTree.Nodes[0].Nodes[0].Text);
+            BlockReference placed = Assert.IsType<BlockReference>(CommandTests.Model(db).Single());
+            Assert.Equal("线", placed.Name);
+            // The reference sits at the first reference's position, so the definition's origin is there too.
+            using (Transaction t = db.TransactionManager.StartTransaction())
+                Assert.Equal(placed.Position, ((BlockTableRecord)t.GetObject(placed.BlockTableRecord, OpenMode.ForRead)).Origin);
         }
 
         [Fact]
