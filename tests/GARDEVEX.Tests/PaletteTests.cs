@@ -86,11 +86,20 @@ namespace GARDEVEX.Tests
             else f.DialogResult = DialogResult.OK;
         }
 
-        /// <summary>Shows the palette, which loads it, then loads it again as its Load event does.</summary>
+        /// <summary>
+        /// Loads the palette: the first time by showing it in a window, for the pointer and the
+        /// focus, which raises its Load event; later by calling the handler that event runs.
+        /// </summary>
         void Load()
         {
-            Show();
-            typeof(View).GetMethod("View_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
+            if (window == null)
+            {
+                window = new Form { Size = new Size(300, 600), StartPosition = FormStartPosition.Manual };
+                window.Controls.Add(view);
+                window.Show();
+            }
+            else
+                typeof(View).GetMethod("View_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty });
         }
 
         string Dwg(string name)
@@ -118,15 +127,6 @@ namespace GARDEVEX.Tests
             Cursor.Position = tree.PointToScreen(on == null ? new Point(tree.Width - 2, tree.Height - 2) : new Point(on.Bounds.X + 2, on.Bounds.Y + 2));
             DragEventArgs e = new DragEventArgs(new DataObject(block.GetType().FullName, block), keyState, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Copy);
             typeof(View).GetMethod(tree.Name + "_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { tree, e });
-        }
-
-        /// <summary>Shows the palette in a window, for the pointer and the focus.</summary>
-        void Show()
-        {
-            if (window != null) return;
-            window = new Form { Size = new Size(300, 600), StartPosition = FormStartPosition.Manual };
-            window.Controls.Add(view);
-            window.Show();
         }
 
         /// <summary>Opens the node menu over the tree, focused as a right-click leaves it; false when it stays shut.</summary>
@@ -268,7 +268,7 @@ namespace GARDEVEX.Tests
         [Fact]
         public void InsertBlock_PlacesTheLocalBlockAtThePickedPoint()
         {
-            Library();
+            KDPM网络服务.用户分类 type = Library();
             Database db = AcadApp.DocumentManager.Open(Dwg("drawing")).Database;
             Drop(clientTree, serverTree.Nodes[0].Nodes[0].Tag, 1);
             clientTree.SelectedNode = clientTree.Nodes[0].Nodes[0];
@@ -279,7 +279,7 @@ namespace GARDEVEX.Tests
             Assert.Equal(new Point3d(10, 20, 0), placed.Position);
 
             // A server block is inserted from the server tree's own selection.
-            Assert.True(Setting.Service.InsertFileBlock2Database(null, Setting.Service.SearchUserType(null, 0, "blocktype")[0], Dwg("gate")));
+            Assert.True(Setting.Service.InsertFileBlock2Database(null, type, Dwg("gate")));
             Load();
             serverTree.SelectedNode = serverTree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "gate");
             Menu("contextMenuStrip1", serverTree);
