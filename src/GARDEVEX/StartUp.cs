@@ -35,7 +35,7 @@ namespace GARDEVEX
     {
 
         [Autodesk.AutoCAD.Runtime.CommandMethod("gardevex")]
-        public void innn()
+        public void ShowPalette()
         {
             
             // The palette set is built only on the first call and then kept in the static field,
@@ -47,9 +47,8 @@ namespace GARDEVEX
                 // restore its saved size and docking.
                 ps = new PaletteSet("我的算量图库", new Guid("D8749DF4-4ABC-485e-A306-8A5F84F53ACB"));
                 ps.Style = PaletteSetStyles.ShowAutoHideButton | PaletteSetStyles.ShowCloseButton | PaletteSetStyles.ShowPropertiesMenu | PaletteSetStyles.ShowTabForSingle | PaletteSetStyles.Snappable;
-                // Docking is limited to the left and right edges by combining the two flags as
-                // integers.
-                ps.DockEnabled = (DockSides)((int)DockSides.Left | (int)DockSides.Right);
+                // Docking is limited to the left and right edges by combining the two flags.
+                ps.DockEnabled = DockSides.Left | DockSides.Right;
 
                 ps.MinimumSize = new System.Drawing.Size(300, 300);
                 ps.Add("我的算量图库", new View());
@@ -79,59 +78,59 @@ namespace GARDEVEX
                 return;
             // This first reply is used only to clear job codes below; it does not choose jobs by
             // itself.
-            string mikey2 = (string)pr.StringResult;
+            string firstReply = pr.StringResult;
 
-            Functions Myfunc = new Functions();
+            Functions jobs = new Functions();
             {
                 using (Transaction trans = dwg.TransactionManager.StartTransaction())
                 {
                     // The path points to gaiguide.dwg in the same folder as the open drawing file.
-                    String cc = Myfunc.ReturnBlockBase(Path.GetDirectoryName(dwg.Filename) + "\\gaiguide.dwg", dwg);
+                    jobs.ReturnBlockBase(Path.GetDirectoryName(dwg.Filename) + "\\gaiguide.dwg", dwg);
                     if (dwg.Filename != Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Name)
                         Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.GetDocument(dwg);
 
                     // There are eleven internal job codes, and a code's position plus one is the
                     // number the checks below search for, e.g. "mFind" at index 1 gets the number
                     // 2 when every code is listed.
-                    String[] m_mname = new String[] { "mEJS", "mFind", "mXISO", "Stair", "自定义", "AddCJTJ", "UpdatePivotTableCell", "DecreaseBuild", "MSG", "audit", "C010" };
+                    String[] codes = new String[] { "mEJS", "mFind", "mXISO", "Stair", "自定义", "AddCJTJ", "UpdatePivotTableCell", "DecreaseBuild", "MSG", "audit", "C010" };
 
-                    // mm holds one flag per code, where 1 means the code is still offered; nn
+                    // offered holds one flag per code, where 1 means the code is still offered; named
                     // collects the indices of codes named in the first reply.
-                    ArrayList mm = new ArrayList();
-                    ArrayList nn = new ArrayList();
-                    for (int i = 0; i < m_mname.Length; i++)
+                    ArrayList offered = new ArrayList();
+                    ArrayList named = new ArrayList();
+                    for (int i = 0; i < codes.Length; i++)
                     {
-                        mm.Add(1);
+                        offered.Add(1);
                         // This is a case-insensitive substring test, so typing "mfind" anywhere in
                         // the first reply matches "mFind" and clears its flag.
-                        if (mikey2.ToLower().IndexOf(m_mname[i].ToLower()) > -1)
-                            nn.Add(i);
+                        if (firstReply.ToLower().IndexOf(codes[i].ToLower()) > -1)
+                            named.Add(i);
                     }
 
-                    if (nn.Count > 0)
+                    if (named.Count > 0)
                     {
-                        foreach (int i in nn)
+                        foreach (int i in named)
                         {
-                            mm[i] = 0;
+                            offered[i] = 0;
                         }
                     }
 
                     String defstring = "统计钢筋图中钢筋数量EJS;查找全图图签;恢复系统默认值电气;加楼梯详图建筑;加标准图集做法建筑;综合统计并输出工程算量;定时刷新;扣减增加洞口建筑;校核钢筋总信息;计算板钢筋间距;添加构件钢筋";
-                    ArrayList nnn = new ArrayList();
+                    ArrayList listed = new ArrayList();
 
                     // Only codes still flagged 1 that also appear verbatim in defstring are listed
                     // in the second prompt; this test is case-sensitive.
-                    for (int i = 0; i < mm.Count; i++)
+                    for (int i = 0; i < offered.Count; i++)
                     {
-                        if ((int)mm[i] == 1)
+                        if ((int)offered[i] == 1)
                         {
-                            if (defstring.IndexOf(m_mname[i]) > -1)
-                                nnn.Add(m_mname[i]);
+                            if (defstring.IndexOf(codes[i]) > -1)
+                                listed.Add(codes[i]);
                         }
                     }
 
                     pso = new PromptStringOptions("\n 确认要运行下面命令["
-                        + String.Join(";", (String[])nnn.ToArray(typeof(string))));
+                        + String.Join(";", (String[])listed.ToArray(typeof(string))));
 
 
                     // The keywords are the job labels, and several are shorter than their entries
@@ -161,22 +160,22 @@ namespace GARDEVEX
 
                     if (pr.Status != PromptStatus.OK)
                         return;
-                    String mikey = (string)pr.StringResult;
+                    String reply = pr.StringResult;
                     int k = 0;
                     // An empty reply becomes a numbered list of only the codes still flagged,
                     // numbered from 1 and skipping cleared codes, so if only mEJS was cleared the
                     // list starts "1,mFind,2,mXISO".
-                    if (mikey == "")
+                    if (reply == "")
                     {
 
-                        for (int i = 0; i < mm.Count; i++)
+                        for (int i = 0; i < offered.Count; i++)
                         {
-                            if ((int)mm[i] == 1)
+                            if ((int)offered[i] == 1)
                             {
                                 k = k + 1;
-                                if (mikey != "")
-                                    mikey = mikey + ",";
-                                mikey = mikey + k.ToString() + "," + m_mname[i].ToString();
+                                if (reply != "")
+                                    reply = reply + ",";
+                                reply = reply + k.ToString() + "," + codes[i];
 
                             }
                         }
@@ -186,12 +185,12 @@ namespace GARDEVEX
                         // For a typed reply, only the codes it names that are still flagged are
                         // appended with their positions, e.g. "查找全图图签;audit" becomes
                         // "查找全图图签;audit,10,audit"; labels are found by the checks below as typed.
-                        for (int i = 0; i < mm.Count; i++)
+                        for (int i = 0; i < offered.Count; i++)
                         {
 
                             k = k + 1;
-                            if ((int)mm[i] == 1 && mikey.IndexOf(m_mname[i]) > -1)
-                                mikey = mikey + "," + k.ToString() + "," + m_mname[i].ToString();
+                            if ((int)offered[i] == 1 && reply.IndexOf(codes[i]) > -1)
+                                reply = reply + "," + k.ToString() + "," + codes[i];
 
 
                         }
@@ -199,44 +198,44 @@ namespace GARDEVEX
                     }
 
                     // Each job runs when its number followed by a comma, or its label, occurs
-                    // anywhere in mikey; IndexOf is a plain substring search, so "1," also matches
+                    // anywhere in reply; IndexOf is a plain substring search, so "1," also matches
                     // inside "11,".
-                    if (mikey.IndexOf("1,") > -1 || mikey.IndexOf("统计钢筋图中钢筋数量EJS") > -1)
-                        Myfunc.mEJSM(trans);
-                    if (mikey.IndexOf("2,") > -1 || mikey.IndexOf("查找全图图签") > -1)
-                        Myfunc.mFind(trans, dwg);
+                    if (reply.IndexOf("1,") > -1 || reply.IndexOf("统计钢筋图中钢筋数量EJS") > -1)
+                        jobs.mEJSM(trans);
+                    if (reply.IndexOf("2,") > -1 || reply.IndexOf("查找全图图签") > -1)
+                        jobs.mFind(trans, dwg);
 
-                    if (mikey.IndexOf("3,") > -1 || mikey.IndexOf("恢复系统默认值") > -1)
-                        Myfunc.Publish3(trans, true);
+                    if (reply.IndexOf("3,") > -1 || reply.IndexOf("恢复系统默认值") > -1)
+                        jobs.Publish3(trans, true);
 
                     // k only builds the "n," search text, and the checks run one after another in
                     // this fixed order inside the same transaction.
                     k = 4;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("加楼梯详图") > -1)
-                        Myfunc.Stair(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("加楼梯详图") > -1)
+                        jobs.Stair(trans);
 
                     k = 5;
                     k = 6;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("综合统计并输出工程算量") > -1)
-                        Myfunc.AddCJTJ(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("综合统计并输出工程算量") > -1)
+                        jobs.AddCJTJ(trans);
 
                     k = 7;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("定时刷新") > -1)
-                        Myfunc.UpdatePivotTableCell(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("定时刷新") > -1)
+                        jobs.UpdatePivotTableCell(trans);
 
                     k = 8;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("扣减增加洞口") > -1)
-                        Myfunc.DecreaseBuild(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("扣减增加洞口") > -1)
+                        jobs.DecreaseBuild(trans);
                     k = 9;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("校核钢筋总信息") > -1)
-                        Myfunc.MSG(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("校核钢筋总信息") > -1)
+                        jobs.MSG(trans);
 
                     k = 10;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("计算板钢筋间距") > -1)
-                        Myfunc.audit(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("计算板钢筋间距") > -1)
+                        jobs.audit(trans);
                     k = 11;
-                    if (mikey.IndexOf(k.ToString() + ",") > -1 || mikey.IndexOf("添加构件钢筋") > -1)
-                        Myfunc.C010(trans);
+                    if (reply.IndexOf(k.ToString() + ",") > -1 || reply.IndexOf("添加构件钢筋") > -1)
+                        jobs.C010(trans);
 
 
 
