@@ -62,7 +62,7 @@ namespace GARDEVEX
         /// file upload and block creation.
         /// </summary>
         private ContextMenuStrip contextMenuStrip2;
-        private ToolStripMenuItem toolStripMenuItemR;
+        private ToolStripMenuItem ToolStripMenuItemRenameType;
         private ToolStripMenuItem 添加分类ToolStripMenuItem;
         private ToolStripMenuItem 打开分类ToolStripMenuItem;
         private ToolStripMenuItem 修改分类名称ToolStripMenuItem;
@@ -256,7 +256,7 @@ namespace GARDEVEX
 
         private void 修改分类ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Runs the same action as toolStripMenuItemR, including its permission check.
+            // Runs the same action as ToolStripMenuItemRenameType, including its permission check.
             toolStripMenuItemR_Click(sender, e);
         }
 
@@ -342,13 +342,13 @@ namespace GARDEVEX
 
             Cursor.Current = Cursors.WaitCursor;
             // Sends the node's current Text as the name and its position plus one as the id, the
-            // same positional id ToolStripMenuItemDeleteType_Click uses. On success ServerTreeR
+            // same positional id ToolStripMenuItemDeleteType_Click uses. On success RefreshServerTree
             // rebuilds the tree.
             bool retvalue = Setting.Service.RenameXKTreeNode(null, treeViewServer.SelectedNode.Text, treeViewServer.SelectedNode.Index + 1, "blocktype");
             if (retvalue)
             {
                 Cursor.Current = Cursors.Default;
-                ServerTreeR();
+                RefreshServerTree();
             }
             Cursor.Current = Cursors.Default;
         }
@@ -358,7 +358,7 @@ namespace GARDEVEX
         /// Same rebuild as InitServer, with the same N+1 service calls, except that each category
         /// is expanded after its blocks are added, so the refreshed tree opens fully.
         /// </summary>
-        private void ServerTreeR()
+        private void RefreshServerTree()
         {
             KDPM网络服务.用户分类[] types = Setting.Service.SearchUserType(null, 0, "blocktype");
             TreeNode[] rootnode = new TreeNode[types.Length];
@@ -397,12 +397,12 @@ namespace GARDEVEX
             if (name == "") return;
             Cursor.Current = Cursors.WaitCursor;
             // Identical to ToolStripMenuItemAddType_Click except that the refresh goes through
-            // ServerTreeR, which leaves every category expanded.
+            // RefreshServerTree, which leaves every category expanded.
             bool retvalue = Setting.Service.AddXKTreeNode(null, name, 0, "blocktype");
             if (retvalue)
             {
                 Cursor.Current = Cursors.Default;
-                ServerTreeR();
+                RefreshServerTree();
             }
             Cursor.Current = Cursors.Default;
         }
@@ -446,7 +446,7 @@ namespace GARDEVEX
             if (retvalue)
             {
                 Cursor.Current = Cursors.Default;
-                ServerTreeR();
+                RefreshServerTree();
             }
             Cursor.Current = Cursors.Default;
         }
@@ -488,7 +488,7 @@ namespace GARDEVEX
                 if (info.Location == TreeViewHitTestLocations.None)
                 {
                     if (this.treeViewServer.Nodes.Count != 0)
-                        targetNode = treeViewServer.Nodes[0] as TreeNode;
+                        targetNode = treeViewServer.Nodes[0];
                     else
                         return;
                 }
@@ -528,19 +528,19 @@ namespace GARDEVEX
                         targetNode.ContextMenuStrip = this.contextMenuStrip1;
                         // A block was hit, so the drop goes to its category.
                         targetNode = targetNode.Parent;
-                        foreach (TreeNode the in targetNode.Nodes)
+                        foreach (TreeNode existing in targetNode.Nodes)
                         {
                             // Names compare case-insensitively, so "Door" matches "door". Cancel
                             // aborts the whole drop, while OK first removes the existing entry
                             // through 删除图块(true, tv) and aborts if that returns false; only the first
                             // match is handled.
-                            if (item.objname.ToLower() == the.Text.ToLower())
+                            if (item.objname.ToLower() == existing.Text.ToLower())
                             {
                                 DialogResult result = MessageBox.Show("该图块已存在,是否覆盖?", "提示", MessageBoxButtons.OKCancel);
                                 if (result != DialogResult.OK)
                                     return;
 
-                                tv.SelectedNode = the;
+                                tv.SelectedNode = existing;
 
                                 if (!删除图块(true, tv))
                                     return;
@@ -598,7 +598,7 @@ namespace GARDEVEX
                 if (info.Location == TreeViewHitTestLocations.None)
                 {
                     if (this.treeViewClient.Nodes.Count != 0)
-                        targetNode = treeViewClient.Nodes[0] as TreeNode;
+                        targetNode = treeViewClient.Nodes[0];
                     else
                         return;
                 }
@@ -633,15 +633,15 @@ namespace GARDEVEX
                         targetNode.ContextMenuStrip = this.contextMenuStrip1;
                         // A block was hit, so the drop goes to its category.
                         targetNode = targetNode.Parent;
-                        foreach (TreeNode the in targetNode.Nodes)
+                        foreach (TreeNode existing in targetNode.Nodes)
                         {
-                            if (item.name.ToLower() == the.Text.ToLower())
+                            if (item.name.ToLower() == existing.Text.ToLower())
                             {
                                 DialogResult result = MessageBox.Show("该图块已存在,是否覆盖?", "提示", MessageBoxButtons.OKCancel);
                                 if (result != DialogResult.OK)
                                     return;
 
-                                tv.SelectedNode = the;
+                                tv.SelectedNode = existing;
 
                                 if (!删除图块(true, tv))
                                     return;
@@ -889,7 +889,6 @@ namespace GARDEVEX
                     return;
                 Point3d pt = pr.Value;
                 System.Windows.Forms.SendKeys.Send("+{INSERT}");
-                Editor tmped = doc.Editor;
 
                 View.InsertBlock(item.name);
 
@@ -897,7 +896,7 @@ namespace GARDEVEX
                 {
                     // The command receives the block name and the picked point as "X,Y", so a
                     // point (10.5, 20, 0) gives "10.5,20" and the Z value is dropped.
-                    tmped.Command(item.name + "\n" + pt.X.ToString() + "," + pt.Y.ToString());
+                    ed.Command(item.name + "\n" + pt.X.ToString() + "," + pt.Y.ToString());
                 }
                 catch
                 {
@@ -1004,9 +1003,9 @@ namespace GARDEVEX
                     en.Color = Autodesk.AutoCAD.Colors.Color.FromColorMethod(Autodesk.AutoCAD.Colors.ColorMethod.ByBlock);
                 }
 
-                foreach (ObjectId the in objIds)
+                foreach (ObjectId id in objIds)
                 {
-                    DBObject ent = tr.GetObject(the, OpenMode.ForWrite);
+                    DBObject ent = tr.GetObject(id, OpenMode.ForWrite);
                     ent.Erase();
                 }
                 // Commit comes before the save and library calls, so the new definition and the
@@ -1033,12 +1032,11 @@ namespace GARDEVEX
                 targetNode.Nodes.Add(node);
 
                 System.Windows.Forms.SendKeys.Send("+{INSERT}");
-                Editor tmped2 = doc.Editor;
 
                 View.InsertBlock(blkname);
 
                 // Inserts the new block at pt, the same base point used for the exported drawing.
-                tmped2.Command(blkname + "\n" + pt.X.ToString() + "," + pt.Y.ToString());
+                ed.Command(blkname + "\n" + pt.X.ToString() + "," + pt.Y.ToString());
                 Cursor.Current = Cursors.Default;
             }
         }
@@ -1106,7 +1104,7 @@ namespace GARDEVEX
             this.ToolStripMenuItemAddType = new ToolStripMenuItem();
             this.ToolStripMenuItemDeleteType = new ToolStripMenuItem();
             this.ToolStripMenuItemAddDwg = new ToolStripMenuItem();
-            this.toolStripMenuItemR = new ToolStripMenuItem();
+            this.ToolStripMenuItemRenameType = new ToolStripMenuItem();
             this.修改分类ToolStripMenuItem = new ToolStripMenuItem();
             this.openFileDialog1 = new OpenFileDialog();
             this.contextMenuStrip2 = new ContextMenuStrip(this.components);
@@ -1239,11 +1237,11 @@ namespace GARDEVEX
             this.ToolStripMenuItemAddDwg.Text = "添加图块";
             this.ToolStripMenuItemAddDwg.Click += new EventHandler(this.ToolStripMenuItemAddDwg_Click);
             // 
-            // toolStripMenuItemR
+            // ToolStripMenuItemRenameType
             // 
-            this.toolStripMenuItemR.Name = "toolStripMenuItemR";
-            this.toolStripMenuItemR.Text = "重命名";
-            this.toolStripMenuItemR.Click += new EventHandler(this.toolStripMenuItemR_Click);
+            this.ToolStripMenuItemRenameType.Name = "ToolStripMenuItemRenameType";
+            this.ToolStripMenuItemRenameType.Text = "重命名";
+            this.ToolStripMenuItemRenameType.Click += new EventHandler(this.toolStripMenuItemR_Click);
             // 
             // 修改分类ToolStripMenuItem
             // 
