@@ -19,14 +19,14 @@ namespace GARDEVEX
 
 		public DwgsView()
 		{
-			this.HandleCreated+=new EventHandler(DwgImages_HandleCreated);
+			this.HandleCreated+=new EventHandler(DwgsView_HandleCreated);
 		}
 
 		/// <summary>
 		/// This runs on handle creation, so the sizes must be set before the control is shown;
 		/// later changes are not sent again.
 		/// </summary>
-		private void DwgImages_HandleCreated(object sender, EventArgs e)//显示缩略图的函数。
+		private void DwgsView_HandleCreated(object sender, EventArgs e)//显示缩略图的函数。
 		{
 
 			// The spacing is packed into lParam with the width in the low word and the height in

@@ -55,8 +55,7 @@ namespace GARDEVEX.Core
         /// </summary>
         public System.Drawing.Image GetImage(int width, int height)
         {
-            System.Drawing.Image img = DwgToImage.ShowDWG(width, height, fileinfo.FullName);
-            return img;
+            return DwgToImage.ShowDWG(width, height, fileinfo.FullName);
         }
     }
 

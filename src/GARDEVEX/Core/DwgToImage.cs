@@ -24,9 +24,9 @@ namespace GARDEVEX.Core
             public Int32 bfOffBits;
         }
 
-        public static Image GetDwgImage(object FileName)
+        public static Image GetDwgImage(string FileName)
         {
-            using (BinaryReader r = new BinaryReader(File.OpenRead((string)FileName)))
+            using (BinaryReader r = new BinaryReader(File.OpenRead(FileName)))
             {
                 r.BaseStream.Seek(0x0D, SeekOrigin.Begin);
                 r.BaseStream.Seek(r.ReadInt32() + 20, SeekOrigin.Begin);
@@ -56,7 +56,7 @@ namespace GARDEVEX.Core
         }
 
         /// <summary>The preview scaled to the given size, or null when the file has none.</summary>
-        public static Image ShowDWG(int Pwidth, int PHeight, object FilePath)
+        public static Image ShowDWG(int Pwidth, int PHeight, string FilePath)
         {
             Image img = GetDwgImage(FilePath);
             return img == null ? null : new Bitmap(img, Pwidth, PHeight);
