@@ -257,7 +257,7 @@ namespace GARDEVEX
         private void 修改分类ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Runs the same action as ToolStripMenuItemRenameType, including its permission check.
-            toolStripMenuItemR_Click(sender, e);
+            ToolStripMenuItemRenameType_Click(sender, e);
         }
 
         private void ToolStripMenuItemOpenType_Click(object sender, EventArgs e)
@@ -332,7 +332,7 @@ namespace GARDEVEX
             }
         }
 
-        private void toolStripMenuItemR_Click(object sender, EventArgs e)
+        private void ToolStripMenuItemRenameType_Click(object sender, EventArgs e)
         {
             if (Setting.Permiss != 1)
             {
@@ -1241,7 +1241,7 @@ namespace GARDEVEX
             // 
             this.ToolStripMenuItemRenameType.Name = "ToolStripMenuItemRenameType";
             this.ToolStripMenuItemRenameType.Text = "重命名";
-            this.ToolStripMenuItemRenameType.Click += new EventHandler(this.toolStripMenuItemR_Click);
+            this.ToolStripMenuItemRenameType.Click += new EventHandler(this.ToolStripMenuItemRenameType_Click);
             // 
             // 修改分类ToolStripMenuItem
             // 
